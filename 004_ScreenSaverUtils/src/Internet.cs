@@ -5,8 +5,16 @@ namespace ScreenSaverUtils
     /// <summary>
     /// Class provides access to the Internet Connection state on the local system
     /// </summary>
-    public class Internet: IDisposable
+    public unsafe class Internet: IDisposable
     {
+        /// <summary>
+        /// Tells whether the local system has a connection
+        /// </summary>
+        public bool get_Connected()
+        {
+            uint flags;
+            return Module.InternetGetConnectedState(&flags, 0) != 0;
+        }
 
         /// <summary>
         /// Only this method is shown, and it releases nothing.

@@ -7,7 +7,7 @@ using ScreenSaverUtils;
 namespace Example
 {
     /// <summary>
-    /// Starts the two libraries: set, get KEY, remove KEY, draw FILE WIDTH HEIGHT, online
+    /// Starts the two libraries: set KEY [VALUE], get KEY, remove KEY, draw FILE WIDTH HEIGHT, online
     /// </summary>
     class Program
     {

@@ -15,7 +15,7 @@ namespace ChooseT205ScreenSaver
 
         // Update the SCRNSAVE.EXE entry with the new value and clean up.
         desktopRegSubKey.SetValue("ScreenSaveActive", 1);
-        desktopRegSubKey.SetValue("SCRNSAVE.EXE", System.Environment.SystemDirectory.ToString() + "\\T205SC~1.SCR");
+        desktopRegSubKey.SetValue("SCRNSAVE.EXE", System.Environment.SystemDirectory + "\\T205SC~1.SCR");
         desktopRegSubKey.Close();
         desktopRegSubKey = null;
       }
@@ -26,15 +26,15 @@ namespace ChooseT205ScreenSaver
       try
       {
         // Refresh the screen saver options.
-        Process outlookProc = new Process();
-        outlookProc.EnableRaisingEvents = false;
-        outlookProc.StartInfo.FileName = "control";
-        outlookProc.StartInfo.Arguments = "desk.cpl,,1";
-        outlookProc.StartInfo.UseShellExecute = false;
-        outlookProc.StartInfo.CreateNoWindow = true;
-        outlookProc.Start();
-        outlookProc.Dispose();
-        outlookProc = null;
+        Process controlProcess = new Process();
+        controlProcess.EnableRaisingEvents = false;
+        controlProcess.StartInfo.FileName = "control";
+        controlProcess.StartInfo.Arguments = "desk.cpl,,1";
+        controlProcess.StartInfo.UseShellExecute = false;
+        controlProcess.StartInfo.CreateNoWindow = true;
+        controlProcess.Start();
+        controlProcess.Dispose();
+        controlProcess = null;
       }
       catch (Exception)
       {

@@ -12,12 +12,12 @@ namespace ChooseT206ScreenSaver
             {
                 Microsoft.Win32.RegistryKey key=Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Control Panel\Desktop", true);
                 key.SetValue("ScreenSaveActive", 1);
-                key.SetValue("SCRNSAVE.EXE", Environment.SystemDirectory.ToString() + "\\T206SC~1.SCR");
+                key.SetValue("SCRNSAVE.EXE", Environment.SystemDirectory + "\\T206SC~1.SCR");
                 key.Close();
                 key = null;
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 //Do nothing:
             }
@@ -38,7 +38,7 @@ namespace ChooseT206ScreenSaver
                 pr = null;
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 //Do nothing:
             }

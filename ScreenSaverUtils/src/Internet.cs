@@ -17,7 +17,7 @@ namespace ScreenSaverUtils
         }
 
         /// <summary>
-        /// Only this method is shown, and it releases nothing.
+        /// Releases nothing.
         /// </summary>
         public virtual void Dispose()
         {

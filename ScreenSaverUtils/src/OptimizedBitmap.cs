@@ -28,11 +28,8 @@ namespace ScreenSaverUtils
             //Instantiate an instance of a memory device context
             hdc = Module.CreateCompatibleDC(sourceHdc);
 
-            // Named hwnd, but it wraps the source device context that GetHdc returned.
-            IntPtr hwnd = new IntPtr(sourceHdc);
-
             //Release previous instance of GDI primitive
-            g.ReleaseHdc(hwnd);
+            g.ReleaseHdc(hdcPtr);
         }
 
         /// <summary>
@@ -44,7 +41,7 @@ namespace ScreenSaverUtils
         }
 
         /// <summary>
-        /// Releases memory-resources from the + OptimizedBitmap +
+        /// Releases memory-resources from the OptimizedBitmap
         /// </summary>
         public virtual void Dispose()
         {
@@ -75,10 +72,8 @@ namespace ScreenSaverUtils
         {
             if (graphics == null)
             {
-                IntPtr hwnd = new IntPtr(hdc);
-
                 //Instantiate an instance of the object
-                graphics = Graphics.FromHdc(hwnd);
+                graphics = Graphics.FromHdc(new IntPtr(hdc));
             }
 
             return graphics;

@@ -14,8 +14,8 @@ namespace ScreenSaverUtils
         /// </summary>
         [DllImport("wininet.dll", SetLastError = false, PreserveSig = true)]
         unsafe public static extern Int32 InternetGetConnectedState(
-            [In] uint* p0
-            , [In] uint p1
+            [In] uint* flags
+            , [In] uint reserved
         );
 
         /// <summary>
@@ -23,12 +23,12 @@ namespace ScreenSaverUtils
         /// </summary>
         [DllImport("gdi32.dll", SetLastError = false, PreserveSig = true)]
         unsafe public static extern HDC__* CreateCompatibleDC(
-            [In] HDC__* p0
+            [In] HDC__* hdc
         );
 
         [DllImport("gdi32.dll", SetLastError = false, PreserveSig = true)]
         unsafe public static extern Int32 DeleteDC(
-            [In] HDC__* p0
+            [In] HDC__* hdc
         );
 
         /// <summary>
